@@ -1,0 +1,160 @@
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using System.Runtime.InteropServices.ComTypes;
+using DNSTools;
+
+namespace TorlaNo
+{
+    #region Event Sink SinkHelper
+
+    /// <summary>
+    /// Managed sink the COM source calls into; each method forwards to its delegate only when one
+    /// is set, so events with no subscriber are dropped silently.
+    /// </summary>
+    [TypeLibType(TypeLibTypeFlags.FHidden)]
+    [ClassInterface(ClassInterfaceType.None)]
+    public sealed class _DTorlaNoEvents_SinkHelper : _DTorlaNoEvents
+    {
+        public _DTorlaNoEvents_OnStartEventHandler   m_OnStartDelegate;
+        public _DTorlaNoEvents_OnFinishEventHandler   m_OnFinishDelegate;
+        public _DTorlaNoEvents_OnProgressEventHandler   m_OnProgressDelegate;
+        public _DTorlaNoEvents_OnWarningEventHandler   m_OnWarningDelegate;
+        public _DTorlaNoEvents_OnDisconnectEventHandler   m_OnDisconnectDelegate;
+        /// <summary>
+        /// Connection-point cookie from Advise; it stays 0 until the sink is connected and is
+        /// needed to Unadvise later.
+        /// </summary>
+        public int m_dwCookie;
+        public void OnStart (short a) {if (this.m_OnStartDelegate != null) {m_OnStartDelegate (a);}}
+        public void OnFinish (short a, bool b) {if (this.m_OnFinishDelegate != null) {m_OnFinishDelegate (a,b);}}
+        public void OnProgress (short a, int b, int c) {if (this.m_OnProgressDelegate != null) {m_OnProgressDelegate (a,b,c);}}
+        /// <summary>
+        /// Forwards the warning arguments unchanged; the second is presumably a
+        /// ZalmeroJobWarningTypeConstants value, but that is not checked here.
+        /// </summary>
+        public void OnWarning (short a, short b, string c) {if (this.m_OnWarningDelegate != null) {m_OnWarningDelegate (a,b,c);}}
+        public void OnDisconnect () {if (this.m_OnDisconnectDelegate != null) {m_OnDisconnectDelegate ();}}
+        /// <summary>
+        /// Internal constructor so only this assembly creates sinks; all delegates start null and
+        /// the cookie starts at 0.
+        /// </summary>
+        internal _DTorlaNoEvents_SinkHelper () {
+            this.m_dwCookie = 0;
+            this.m_OnStartDelegate = null;
+            this.m_OnFinishDelegate = null;
+            this.m_OnProgressDelegate = null;
+            this.m_OnWarningDelegate = null;
+            this.m_OnDisconnectDelegate = null;
+        }
+    }
+    /// <summary>
+    /// Same pattern as the vocabulary-tools sink, with start, finish and progress events only.
+    /// </summary>
+    [TypeLibType(TypeLibTypeFlags.FHidden)]
+    [ClassInterface(ClassInterfaceType.None)]
+    public sealed class _DZalmeroVocIdentifierEvents_SinkHelper : _DZalmeroVocIdentifierEvents
+    {
+        public _DZalmeroVocIdentifierEvents_OnStartEventHandler   m_OnStartDelegate;
+        public _DZalmeroVocIdentifierEvents_OnFinishEventHandler   m_OnFinishDelegate;
+        public _DZalmeroVocIdentifierEvents_OnProgressEventHandler   m_OnProgressDelegate;
+        /// <summary>
+        /// Zero until Advise returns a cookie; keep it to disconnect the sink.
+        /// </summary>
+        public int m_dwCookie;
+        public void OnStart () {if (this.m_OnStartDelegate != null) {m_OnStartDelegate ();}}
+        public void OnFinish (bool a) {if (this.m_OnFinishDelegate != null) {m_OnFinishDelegate (a);}}
+        public void OnProgress (int a, int b) {if (this.m_OnProgressDelegate != null) {m_OnProgressDelegate (a,b);}}
+        internal _DZalmeroVocIdentifierEvents_SinkHelper () {
+            this.m_dwCookie = 0;
+            this.m_OnStartDelegate = null;
+            this.m_OnFinishDelegate = null;
+            this.m_OnProgressDelegate = null;
+        }
+    }
+    #endregion
+    /* **Enums Section [Begin]*/
+
+    public enum ZalmeroFunctionalityConstants : int
+    {
+        dgnfWordTraining = 0,
+        dgnfDictationNormals = 1,
+    }
+
+    /// <summary>
+    /// Values start at 1, not 0; 50 is a hidden, restricted job type kept apart from the public
+    /// range.
+    /// </summary>
+    public enum ZalmeroJobEventTypeConstants : int
+    {
+        dgnjetSavingChanges = 1,
+        dgnjetDocumentProcessing = 2,
+        dgnjetAnalyzingWords = 3,
+        dgnjetAddingWords = 4,
+        dgnjetRemovingWords = 5,
+        dgnjetBuildingLM = 6,
+        [TypeLibVar(TypeLibVarFlags.FHidden | TypeLibVarFlags.FRestricted)]
+        dgnjetUpdatingLmRepository = 50,
+    }
+
+    public enum ZalmeroJobWarningTypeConstants : int
+    {
+        dgnjwtOutOfWordSpace = 1,
+        dgnjwtOutOfLmWords = 2,
+        dgnjwtOutOfLmSpace = 3,
+    }
+
+    /// <summary>
+    /// Temp and Lmo are hidden from type-library browsers, and Lmo is also restricted, though both
+    /// can still be passed as values.
+    /// </summary>
+    public enum ZalmeroLmSlotConstants : int
+    {
+        dgnlmsUser = 0,
+        dgnlmsVar = 1,
+        [TypeLibVar(TypeLibVarFlags.FHidden)]
+        dgnlmsTemp = 2,
+        [TypeLibVar(TypeLibVarFlags.FHidden | TypeLibVarFlags.FRestricted)]
+        dgnlmsLmo = 3,
+    }
+
+    public enum ZalmeroWordFlagConstants : int
+    {
+        dgnwfNone = 0,
+        dgnwfKnown = 1,
+        dgnwfUnknown = 2,
+    }
+
+    /// <summary>
+    /// Values 0 through 16 are contiguous; the native side sees only the integer, so reordering
+    /// them changes meaning.
+    /// </summary>
+    public enum ZalmeroWordFormattingConstants : int
+    {
+        dgnwfmtSpecial = 0,
+        dgnwfmtNormal = 1,
+        dgnwfmtTitleLowercase = 2,
+        dgnwfmtShareSpacing = 3,
+        dgnwfmtNoSpaceAfter = 4,
+        dgnwfmtNoSpaceBefore = 5,
+        dgnwfmtNoSpace = 6,
+        dgnwfmtTabBefore = 7,
+        dgnwfmtSpaceBeforeNoAfter = 8,
+        dgnwfmtSpaceCapNext = 9,
+        dgnwfmtReturn = 10,
+        dgnwfmtReturnCapNext = 11,
+        dgnwfmt2ReturnCapNext = 12,
+        dgnwfmtKeepCapNoSpaceAfter = 13,
+        dgnwfmtKeepCapNoSpaceBefore = 14,
+        dgnwfmtCapNoSpaceBefore = 15,
+        dgnwfmt2ReturnCap = 16,
+    }
+
+    public enum ZalmeroWordPropertyConstants : int
+    {
+        dgnwpUnknown = 0,
+        dgnwpNormal = 1,
+        dgnwpCustom = 2,
+        dgnwpSpecial = 3,
+    }
+    /* **Enums Section [End]*/
+}
