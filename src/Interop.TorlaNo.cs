@@ -182,6 +182,55 @@ namespace TorlaNo
 		new IEnumerator GetEnumerator();
 	}
 
+	/// <summary>
+	/// The words of a text, a vocabulary or a word list, in the same shape as the pronunciations:
+	/// Count, the DispId 0 indexer and the -4 enumerator.
+	/// </summary>
+	[ComImport]
+	[TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
+	[Guid("3E473D6D-7965-4636-A8FE-DC97DC04DB8A")]
+	public interface IZalmeroWords : IEnumerable
+	{
+		[DispId(1610743808)]
+		int Count { get; }
+
+		[DispId(0)]
+		IZalmeroWord this[[In] int Index]
+		{
+			[DispId(0)]
+			[return: MarshalAs(UnmanagedType.Interface)]
+			get;
+		}
+		[DispId(-4)]
+		[return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalType = "System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
+		new IEnumerator GetEnumerator();
+	}
+
+	/// <summary>
+	/// Empty on purpose: its members stand redeclared in IZalmeroTextAnalyzer.
+	/// </summary>
+	[ComImport]
+	[TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
+	[Guid("992A1E15-2C5E-4D15-8A4B-9C293DB3450A")]
+	public interface IZalmeroTextAnalyzer_Base3
+	{
+	}
+
+	/// <summary>
+	/// The outcome of CompareTexts: how many words the reference has, and how many word edits
+	/// (substitutions, insertions, deletions) turn the draft into it.
+	/// </summary>
+	[ComImport]
+	[TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
+	[Guid("FEDA7BF1-8CB4-495C-93A7-AF1527B25CD1")]
+	public interface IZalmeroTextComparisonResult
+	{
+		[DispId(1610743808)]
+		int ReferenceWordCount { get; }
+		[DispId(1610743809)]
+		int WordEditCount { get; }
+	}
+
 	[ComImport]
 	[TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
 	[Guid("EA2C4715-1230-4DDF-A9E7-82A243185A20")]

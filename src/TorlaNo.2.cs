@@ -309,4 +309,96 @@ namespace TorlaNo
         [DispId(1610743817)]
         int Flags { [DispId(1610743817)] [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)] get; [DispId(1610743817)] [TypeLibFunc(TypeLibFuncFlags.FRestricted | TypeLibFuncFlags.FHidden)] [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)] [param: In] set; }
     }
+
+    /// <summary>
+    /// Coclass interface: it carries the default interface's GUID, so "new TorlaNo()" creates a
+    /// TorlaNoClass and hands back ITorlaNo together with the events.
+    /// </summary>
+    [ComImport]
+    [CoClass(typeof(TorlaNoClass))]
+    [Guid("15F00C4C-FD14-4BCC-A203-79FB2B7848D0")]
+    public interface TorlaNo : ITorlaNo, _DTorlaNoEvents_Event {
+    }
+
+    /// <summary>
+    /// Source dispinterface of TorlaNoClass: the engine calls these on every advised sink while a
+    /// job runs, by DispId.
+    /// </summary>
+    [ComImport]
+    [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
+    [TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDispatchable)]
+    [Guid("5FA23203-1780-41E8-8B64-1ECCD429BDA6")]
+    public interface _DTorlaNoEvents {
+        [DispId(1)]
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+        void OnStart([In] short JobType);
+        [DispId(2)]
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+        void OnFinish([In] short JobType, [In] bool Completed);
+        [DispId(3)]
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+        void OnProgress([In] short JobType, [In] int Done, [In] int Total);
+        [DispId(4)]
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+        void OnWarning([In] short JobType, [In] short WarningType, [In, MarshalAs(UnmanagedType.BStr)] string Message);
+        [DispId(5)]
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+        void OnDisconnect();
+    }
+
+    [ComVisible(false)]
+    [TypeLibType(TypeLibTypeFlags.FHidden)]
+    public interface _DTorlaNoEvents_Event {
+        event _DTorlaNoEvents_OnStartEventHandler OnStart;
+        event _DTorlaNoEvents_OnFinishEventHandler OnFinish;
+        event _DTorlaNoEvents_OnProgressEventHandler OnProgress;
+        event _DTorlaNoEvents_OnWarningEventHandler OnWarning;
+        event _DTorlaNoEvents_OnDisconnectEventHandler OnDisconnect;
+    }
+
+    [ComImport]
+    [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
+    [Guid("E443593B-8582-4167-850A-DA4F3848843B")]
+    public interface IZalmeroVocIdentifier {
+        /// <summary>
+        /// Returns the name of the vocabulary that fits the files best, or an empty string.
+        /// </summary>
+        [DispId(1610743809)]
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+        [return: MarshalAs(UnmanagedType.BStr)]
+        string IdentifyVocabulary([In, MarshalAs(UnmanagedType.Interface)] DNSTools.ZalmeroStrings FileList);
+        [DispId(1610743810)]
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+        void Stop();
+    }
+
+    [ComImport]
+    [CoClass(typeof(ZalmeroVocIdentifierClass))]
+    [Guid("E443593B-8582-4167-850A-DA4F3848843B")]
+    public interface ZalmeroVocIdentifier : IZalmeroVocIdentifier, _DZalmeroVocIdentifierEvents_Event {
+    }
+
+    [ComImport]
+    [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
+    [TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDispatchable)]
+    [Guid("18266288-9573-4E5F-BF1A-3F34C1C488F6")]
+    public interface _DZalmeroVocIdentifierEvents {
+        [DispId(1)]
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+        void OnStart();
+        [DispId(2)]
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+        void OnFinish([In] bool Completed);
+        [DispId(3)]
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+        void OnProgress([In] int File, [In] int Files);
+    }
+
+    [ComVisible(false)]
+    [TypeLibType(TypeLibTypeFlags.FHidden)]
+    public interface _DZalmeroVocIdentifierEvents_Event {
+        event _DZalmeroVocIdentifierEvents_OnStartEventHandler OnStart;
+        event _DZalmeroVocIdentifierEvents_OnFinishEventHandler OnFinish;
+        event _DZalmeroVocIdentifierEvents_OnProgressEventHandler OnProgress;
+    }
 }

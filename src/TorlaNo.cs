@@ -5,6 +5,25 @@ using DNSTools;
 
 namespace TorlaNo
 {
+    #region Event Delegates
+
+    [ComVisible(false)]
+    public delegate void _DTorlaNoEvents_OnStartEventHandler(short JobType);
+    [ComVisible(false)]
+    public delegate void _DTorlaNoEvents_OnFinishEventHandler(short JobType, bool Completed);
+    [ComVisible(false)]
+    public delegate void _DTorlaNoEvents_OnProgressEventHandler(short JobType, int Done, int Total);
+    [ComVisible(false)]
+    public delegate void _DTorlaNoEvents_OnWarningEventHandler(short JobType, short WarningType, string Message);
+    [ComVisible(false)]
+    public delegate void _DTorlaNoEvents_OnDisconnectEventHandler();
+    [ComVisible(false)]
+    public delegate void _DZalmeroVocIdentifierEvents_OnStartEventHandler();
+    [ComVisible(false)]
+    public delegate void _DZalmeroVocIdentifierEvents_OnFinishEventHandler(bool Completed);
+    [ComVisible(false)]
+    public delegate void _DZalmeroVocIdentifierEvents_OnProgressEventHandler(int File, int Files);
+    #endregion
     #region Event Sink SinkHelper
 
     /// <summary>

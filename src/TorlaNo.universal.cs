@@ -61,6 +61,11 @@ namespace TorlaNo
         [MethodImpl(MethodImplOptions.InternalCall)]
         [TypeLibFunc(TypeLibFuncFlags.FRestricted | TypeLibFuncFlags.FHidden)]
         public virtual extern int GetLmoQueueSize([In][MarshalAs(UnmanagedType.BStr)] string Speaker = "", [In][MarshalAs(UnmanagedType.BStr)] string Vocabulary = "");
+        public virtual extern event _DTorlaNoEvents_OnStartEventHandler OnStart;
+        public virtual extern event _DTorlaNoEvents_OnFinishEventHandler OnFinish;
+        public virtual extern event _DTorlaNoEvents_OnProgressEventHandler OnProgress;
+        public virtual extern event _DTorlaNoEvents_OnWarningEventHandler OnWarning;
+        public virtual extern event _DTorlaNoEvents_OnDisconnectEventHandler OnDisconnect;
     }
 
     /// <summary>
@@ -85,5 +90,8 @@ namespace TorlaNo
         [DispId(1610743810)]
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void Stop();
+        public virtual extern event _DZalmeroVocIdentifierEvents_OnStartEventHandler OnStart;
+        public virtual extern event _DZalmeroVocIdentifierEvents_OnFinishEventHandler OnFinish;
+        public virtual extern event _DZalmeroVocIdentifierEvents_OnProgressEventHandler OnProgress;
     }
 }
