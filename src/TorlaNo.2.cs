@@ -347,6 +347,7 @@ namespace TorlaNo
     }
 
     [ComVisible(false)]
+    [ComEventInterface(typeof(_DTorlaNoEvents), typeof(_DTorlaNoEvents_EventProvider))]
     [TypeLibType(TypeLibTypeFlags.FHidden)]
     public interface _DTorlaNoEvents_Event {
         event _DTorlaNoEvents_OnStartEventHandler OnStart;
@@ -395,6 +396,7 @@ namespace TorlaNo
     }
 
     [ComVisible(false)]
+    [ComEventInterface(typeof(_DZalmeroVocIdentifierEvents), typeof(_DZalmeroVocIdentifierEvents_EventProvider))]
     [TypeLibType(TypeLibTypeFlags.FHidden)]
     public interface _DZalmeroVocIdentifierEvents_Event {
         event _DZalmeroVocIdentifierEvents_OnStartEventHandler OnStart;

@@ -1,7 +1,11 @@
+using System;
+using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using System.Runtime.InteropServices.ComTypes;
 using DNSTools;
+
+[assembly: InternalsVisibleTo("Tests")]
 
 namespace TorlaNo
 {
@@ -88,6 +92,120 @@ namespace TorlaNo
             this.m_OnStartDelegate = null;
             this.m_OnFinishDelegate = null;
             this.m_OnProgressDelegate = null;
+        }
+    }
+    /// <summary>
+    /// Made by the runtime with the COM object (ComEventInterface on _DTorlaNoEvents_Event) when a caller
+    /// first adds a handler: each handler gets a sink of its own, advised on the object's
+    /// connection point for _DTorlaNoEvents; removing the handler clears it and unadvises that sink.
+    /// </summary>
+    internal sealed class _DTorlaNoEvents_EventProvider : _DTorlaNoEvents_Event, IDisposable
+    {
+        private readonly IConnectionPointContainer m_ConnectionPointContainer;
+        private IConnectionPoint m_ConnectionPoint;
+        private readonly List<_DTorlaNoEvents_SinkHelper> m_aEventSinkHelpers = new List<_DTorlaNoEvents_SinkHelper> ();
+        public _DTorlaNoEvents_EventProvider (object ConnectionPointContainer) {
+            this.m_ConnectionPointContainer = (IConnectionPointContainer)ConnectionPointContainer;
+        }
+        private void Advise (Action<_DTorlaNoEvents_SinkHelper> setDelegate) {
+            lock (this) {
+                if (this.m_ConnectionPoint == null) {
+                    Guid iid = typeof(_DTorlaNoEvents).GUID;
+                    this.m_ConnectionPointContainer.FindConnectionPoint (ref iid, out this.m_ConnectionPoint);
+                }
+                _DTorlaNoEvents_SinkHelper sink = new _DTorlaNoEvents_SinkHelper ();
+                this.m_ConnectionPoint.Advise (sink, out sink.m_dwCookie);
+                setDelegate (sink);
+                this.m_aEventSinkHelpers.Add (sink);
+            }
+        }
+        private void Unadvise (Predicate<_DTorlaNoEvents_SinkHelper> holds, Action<_DTorlaNoEvents_SinkHelper> clearDelegate) {
+            lock (this) {
+                _DTorlaNoEvents_SinkHelper sink = this.m_aEventSinkHelpers.Find (holds);
+                if (sink == null) {return;}
+                clearDelegate (sink);
+                this.m_aEventSinkHelpers.Remove (sink);
+                this.m_ConnectionPoint.Unadvise (sink.m_dwCookie);
+            }
+        }
+        public event _DTorlaNoEvents_OnStartEventHandler OnStart {
+            add {Advise (s => s.m_OnStartDelegate = value);}
+            remove {Unadvise (s => s.m_OnStartDelegate == value, s => s.m_OnStartDelegate = null);}
+        }
+        public event _DTorlaNoEvents_OnFinishEventHandler OnFinish {
+            add {Advise (s => s.m_OnFinishDelegate = value);}
+            remove {Unadvise (s => s.m_OnFinishDelegate == value, s => s.m_OnFinishDelegate = null);}
+        }
+        public event _DTorlaNoEvents_OnProgressEventHandler OnProgress {
+            add {Advise (s => s.m_OnProgressDelegate = value);}
+            remove {Unadvise (s => s.m_OnProgressDelegate == value, s => s.m_OnProgressDelegate = null);}
+        }
+        public event _DTorlaNoEvents_OnWarningEventHandler OnWarning {
+            add {Advise (s => s.m_OnWarningDelegate = value);}
+            remove {Unadvise (s => s.m_OnWarningDelegate == value, s => s.m_OnWarningDelegate = null);}
+        }
+        public event _DTorlaNoEvents_OnDisconnectEventHandler OnDisconnect {
+            add {Advise (s => s.m_OnDisconnectDelegate = value);}
+            remove {Unadvise (s => s.m_OnDisconnectDelegate == value, s => s.m_OnDisconnectDelegate = null);}
+        }
+        public void Dispose () {
+            lock (this) {
+                foreach (_DTorlaNoEvents_SinkHelper sink in this.m_aEventSinkHelpers) {this.m_ConnectionPoint.Unadvise (sink.m_dwCookie);}
+                this.m_aEventSinkHelpers.Clear ();
+            }
+        }
+    }
+    /// <summary>
+    /// Made by the runtime with the COM object (ComEventInterface on _DZalmeroVocIdentifierEvents_Event) when a caller
+    /// first adds a handler: each handler gets a sink of its own, advised on the object's
+    /// connection point for _DZalmeroVocIdentifierEvents; removing the handler clears it and unadvises that sink.
+    /// </summary>
+    internal sealed class _DZalmeroVocIdentifierEvents_EventProvider : _DZalmeroVocIdentifierEvents_Event, IDisposable
+    {
+        private readonly IConnectionPointContainer m_ConnectionPointContainer;
+        private IConnectionPoint m_ConnectionPoint;
+        private readonly List<_DZalmeroVocIdentifierEvents_SinkHelper> m_aEventSinkHelpers = new List<_DZalmeroVocIdentifierEvents_SinkHelper> ();
+        public _DZalmeroVocIdentifierEvents_EventProvider (object ConnectionPointContainer) {
+            this.m_ConnectionPointContainer = (IConnectionPointContainer)ConnectionPointContainer;
+        }
+        private void Advise (Action<_DZalmeroVocIdentifierEvents_SinkHelper> setDelegate) {
+            lock (this) {
+                if (this.m_ConnectionPoint == null) {
+                    Guid iid = typeof(_DZalmeroVocIdentifierEvents).GUID;
+                    this.m_ConnectionPointContainer.FindConnectionPoint (ref iid, out this.m_ConnectionPoint);
+                }
+                _DZalmeroVocIdentifierEvents_SinkHelper sink = new _DZalmeroVocIdentifierEvents_SinkHelper ();
+                this.m_ConnectionPoint.Advise (sink, out sink.m_dwCookie);
+                setDelegate (sink);
+                this.m_aEventSinkHelpers.Add (sink);
+            }
+        }
+        private void Unadvise (Predicate<_DZalmeroVocIdentifierEvents_SinkHelper> holds, Action<_DZalmeroVocIdentifierEvents_SinkHelper> clearDelegate) {
+            lock (this) {
+                _DZalmeroVocIdentifierEvents_SinkHelper sink = this.m_aEventSinkHelpers.Find (holds);
+                if (sink == null) {return;}
+                clearDelegate (sink);
+                this.m_aEventSinkHelpers.Remove (sink);
+                this.m_ConnectionPoint.Unadvise (sink.m_dwCookie);
+            }
+        }
+        public event _DZalmeroVocIdentifierEvents_OnStartEventHandler OnStart {
+            add {Advise (s => s.m_OnStartDelegate = value);}
+            remove {Unadvise (s => s.m_OnStartDelegate == value, s => s.m_OnStartDelegate = null);}
+        }
+        public event _DZalmeroVocIdentifierEvents_OnFinishEventHandler OnFinish {
+            add {Advise (s => s.m_OnFinishDelegate = value);}
+            remove {Unadvise (s => s.m_OnFinishDelegate == value, s => s.m_OnFinishDelegate = null);}
+        }
+        public event _DZalmeroVocIdentifierEvents_OnProgressEventHandler OnProgress {
+            add {Advise (s => s.m_OnProgressDelegate = value);}
+            remove {Unadvise (s => s.m_OnProgressDelegate == value, s => s.m_OnProgressDelegate = null);}
+        }
+        public void Dispose () {
+            lock (this) {
+                foreach (_DZalmeroVocIdentifierEvents_SinkHelper sink in this.m_aEventSinkHelpers) {this.m_ConnectionPoint.Unadvise (sink.m_dwCookie);}
+                this.m_aEventSinkHelpers.Clear ();
+            }
         }
     }
     #endregion

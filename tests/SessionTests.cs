@@ -27,3 +27,26 @@ public class SessionTests
         Assert.Throws<COMException>(() => tools.Uninitialize());
     }
 }
+
+public class EventTests
+{
+    [Fact]
+    public void DisconnectReachesHandlerUntilRemoved()
+    {
+        var tools = SessionTests.Open("events");
+        var provider = new _DTorlaNoEvents_EventProvider(tools);
+        int disconnects = 0;
+        _DTorlaNoEvents_OnDisconnectEventHandler handler = () => disconnects++;
+        provider.OnDisconnect += handler;
+        tools.Uninitialize();
+        Assert.Equal(1, disconnects);
+
+        provider.OnDisconnect -= handler;
+        tools.Initialize("events");
+        tools.Uninitialize();
+        Assert.Equal(1, disconnects);
+        var iid = typeof(_DTorlaNoEvents).GUID;
+        ((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)tools).FindConnectionPoint(ref iid, out var point);
+        Assert.Equal(0, ((Engine.EventSource<_DTorlaNoEvents>)point).SinkCount);
+    }
+}

@@ -64,10 +64,11 @@ namespace Engine
 
     [ComVisible(true)]
     [ClassInterface(ClassInterfaceType.None)]
-    public partial class Session : ITorlaNo, IZalmeroInternalVocTools
+    public partial class Session : EventSource<_DTorlaNoEvents>, ITorlaNo, IZalmeroInternalVocTools
     {
         private const int E_UNEXPECTED = unchecked((int)0x8000FFFF);
         private Open open;
+        private bool stopped;
 
         private Open S => open ?? throw new COMException("No session: call Initialize first", E_UNEXPECTED);
 
@@ -109,13 +110,32 @@ namespace Engine
         {
             _ = S;
             open = null;
+            Fire(sink => sink.OnDisconnect());
         }
 
         public object GetZalmeroSP() => SpeechEngine.Instance;
 
-        public void Stop() { }
+        public void Stop() => stopped = true;
 
         public int GetLmoQueueSize(string Speaker = "", string Vocabulary = "") =>
             SpeechEngine.Slots(Speaker == "" ? S.Speaker : Speaker, Vocabulary == "" ? S.Name : Vocabulary)[(int)ZalmeroLmSlotConstants.dgnlmsLmo].Queue.Count;
+
+        /// <summary>Runs a job over the items: OnStart, OnProgress after each, OnFinish; Stop ends it.</summary>
+        internal bool Run<T>(ZalmeroJobEventTypeConstants job, IList<T> items, Action<T> work)
+        {
+            var type = (short)job;
+            stopped = false;
+            Fire(sink => sink.OnStart(type));
+            for (int i = 0; i < items.Count && !stopped; i++)
+            {
+                work(items[i]);
+                Fire(sink => sink.OnProgress(type, i + 1, items.Count));
+            }
+            Fire(sink => sink.OnFinish(type, !stopped));
+            return !stopped;
+        }
+
+        internal void Warn(ZalmeroJobEventTypeConstants job, ZalmeroJobWarningTypeConstants warning, string word) =>
+            Fire(sink => sink.OnWarning((short)job, (short)warning, word));
     }
 }
