@@ -1,5 +1,6 @@
 // Opens a vocabulary tools session against the engine stand-in for the speaker and vocabulary given
-// on the command line ("" picks the defaults), says what it did, and closes the session.
+// on the command line ("" picks the defaults), analyzes the documents given after them, says what
+// it did, and closes the session.
 using System;
 using System.Linq;
 using TorlaNo;
@@ -13,6 +14,14 @@ class Program
         var tools = new TorlaNoClass();
         tools.Initialize(speaker, vocabulary);
         Console.WriteLine($"Opened a session for speaker '{speaker}', vocabulary '{vocabulary}'; Lmo queue: {tools.GetLmoQueueSize()} texts");
+        var analyzer = (IZalmeroTextAnalyzer)tools;
+        analyzer.IgnorePunctuation = true;
+        foreach (var document in args.Skip(2))
+        {
+            var text = analyzer.ProcessDocument(document);
+            var unknown = text.Words.Cast<IZalmeroWord>().Where(word => word.Flags == (int)ZalmeroWordFlagConstants.dgnwfUnknown);
+            Console.WriteLine($"{document}: {text.Size} words; unknown: {string.Join(" ", unknown.Select(word => word.WrittenForm).Distinct())}");
+        }
         tools.Uninitialize();
         Console.WriteLine("Closed the session");
     }

@@ -13,6 +13,15 @@ public class SessionTests
         return tools;
     }
 
+    /// <summary>Writes an input file to this run's temp folder and returns its path.</summary>
+    internal static string Write(string name, string content)
+    {
+        var folder = System.IO.Directory.CreateDirectory(System.IO.Path.Combine(System.IO.Path.GetTempPath(), "torlano-tests")).FullName;
+        var path = System.IO.Path.Combine(folder, name);
+        System.IO.File.WriteAllText(path, content);
+        return path;
+    }
+
     [Fact]
     public void SessionNeedsInitialize()
     {
@@ -48,5 +57,25 @@ public class EventTests
         var iid = typeof(_DTorlaNoEvents).GUID;
         ((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)tools).FindConnectionPoint(ref iid, out var point);
         Assert.Equal(0, ((Engine.EventSource<_DTorlaNoEvents>)point).SinkCount);
+    }
+
+    [Fact]
+    public void JobReportsStartProgressFinishAndStopEndsIt()
+    {
+        var tools = SessionTests.Open("jobs");
+        var provider = new _DTorlaNoEvents_EventProvider(tools);
+        var seen = new System.Collections.Generic.List<string>();
+        provider.OnStart += job => seen.Add($"start {job}");
+        provider.OnProgress += (job, done, total) => seen.Add($"progress {done}/{total}");
+        provider.OnFinish += (job, completed) => seen.Add($"finish {job} {completed}");
+        var document = SessionTests.Write("jobs.txt", "one two");
+        ((IZalmeroTextAnalyzer)tools).ProcessDocument(document);
+        Assert.Equal(new[] { "start 2", "progress 1/2", "progress 2/2", "finish 2 True" }, seen);
+
+        seen.Clear();
+        provider.OnProgress += (job, done, total) => tools.Stop();
+        ((IZalmeroTextAnalyzer)tools).ProcessDocument(document);
+        Assert.Equal(new[] { "start 2", "progress 1/2", "finish 2 False" }, seen);
+        provider.Dispose();
     }
 }

@@ -19,6 +19,7 @@ namespace Engine
         private static readonly Dictionary<Guid, Func<object>> classes = new Dictionary<Guid, Func<object>>
         {
             { typeof(TorlaNoClass).GUID, () => new Session() },
+            { typeof(ZalmeroVocIdentifierClass).GUID, () => new Identifier() },
         };
         private static ClassFactory factory;
 

@@ -1,0 +1,69 @@
+using System;
+using System.Linq;
+using DNSTools;
+using TorlaNo;
+using Xunit;
+
+public class AnalysisTests
+{
+    [Fact]
+    public void DocumentGivesWordsFlagsAndContexts()
+    {
+        var tools = SessionTests.Open("analysis");
+        var analyzer = (IZalmeroTextAnalyzer)tools;
+        Assert.True(analyzer.CanProcessDocumentType(".txt"));
+        analyzer.IgnorePunctuation = true;
+        analyzer.CollectWordContextInfo = true;
+        var path = SessionTests.Write("contexts.txt", "the cat sat, the cat ran; the cat hid and the cat slept.");
+        var text = analyzer.ProcessDocument(path);
+        Assert.Equal(path, text.Source);
+        Assert.Equal(13, text.Size);
+        var cat = text.Words[1];
+        Assert.Equal("cat", cat.WrittenForm);
+        Assert.Equal("cat", cat.SpokenForm);
+        Assert.Equal((int)ZalmeroWordFlagConstants.dgnwfUnknown, cat.Flags);
+        Assert.Equal(analyzer.MaxWordContextInfoCollected, cat.ContextCount);
+        Assert.Same(text, cat.GetContextSource(2));
+        Assert.Equal(7, cat.GetContextId(2));
+        Assert.Equal("cat sat the cat ran the cat", text.GetWordContext(cat.GetContextId(1)));
+        var other = text.Words[4];
+        other.AddContext(text, 11);
+        cat.MergeContexts(other);
+        Assert.Equal(7, cat.ContextCount);
+        cat.SetToken("CAT");
+        Assert.Equal("CAT", cat.GetToken());
+
+        var copy = SessionTests.Write("copy.txt", "");
+        analyzer.ProduceTextDocument(text, copy);
+        Assert.Equal("the cat sat the cat ran the cat hid and the cat slept", System.IO.File.ReadAllText(copy));
+        analyzer.IgnorePunctuation = false;
+        Assert.Equal(16, analyzer.ProcessDocument(path).Size);
+        analyzer.ConvertDra2Dft(SessionTests.Write("draft.dra", "a, b"), copy);
+        Assert.Equal("a , b", System.IO.File.ReadAllText(copy));
+        var list = analyzer.ProcessWordList(SessionTests.Write("list.lst", "zebra\n\nyak\n"));
+        Assert.Equal(new[] { "zebra", "yak" }, list.Cast<IZalmeroWord>().Select(w => w.WrittenForm));
+    }
+
+    [Fact]
+    public void TokenizesAndComparesTexts()
+    {
+        var analyzer = (IZalmeroTextAnalyzer)SessionTests.Open("compare");
+        Assert.Equal(new[] { "don't", "stop", "." }, analyzer.TokenizeText("don't stop.").Cast<string>());
+        analyzer.IgnorePunctuation = true;
+        var result = analyzer.CompareTexts("the quick brown fox jumps", "the quack brown fox jumps high");
+        Assert.Equal(5, result.ReferenceWordCount);
+        Assert.Equal(2, result.WordEditCount);
+        analyzer.IgnoreSpaces = true;
+        analyzer.RandomizeResults = true;
+        Assert.True(analyzer.IgnoreSpaces && analyzer.RandomizeResults);
+    }
+
+    [Fact]
+    public void RejectsDocumentItCannotRead()
+    {
+        var analyzer = (IZalmeroTextAnalyzer)SessionTests.Open("doctype");
+        Assert.False(analyzer.CanProcessDocumentType(".doc"));
+        var error = Assert.ThrowsAny<Exception>(() => analyzer.ProcessDocument(SessionTests.Write("letter.doc", "hello")));
+        Assert.Equal(unchecked((int)0x80070057), error.HResult);
+    }
+}
