@@ -66,4 +66,30 @@ public class AnalysisTests
         var error = Assert.ThrowsAny<Exception>(() => analyzer.ProcessDocument(SessionTests.Write("letter.doc", "hello")));
         Assert.Equal(unchecked((int)0x80070057), error.HResult);
     }
+
+    [Fact]
+    public void IdentifiesTheVocabularyHoldingMostWords()
+    {
+        var tools = SessionTests.Open("identify", "Medicine");
+        var builder = (IZalmeroVocabularyBuilder)tools;
+        var analyzer = (IZalmeroTextAnalyzer)tools;
+        builder.AddWords(analyzer.ProcessWordList(SessionTests.Write("medicine.lst", "tachycardia\nbradycardia")));
+        builder.SaveChanges();
+        tools.Initialize("identify", "Law");
+        builder.AddWords(analyzer.ProcessWordList(SessionTests.Write("law.lst", "tort")));
+        builder.SaveChanges();
+
+        var identifier = new ZalmeroVocIdentifierClass();
+        var provider = new _DZalmeroVocIdentifierEvents_EventProvider(identifier);
+        var progress = "";
+        provider.OnProgress += (file, files) => progress += $"{file}/{files} ";
+        var documents = new ZalmeroStringsClass();
+        documents.Add(SessionTests.Write("note1.txt", "tort and tachycardia"));
+        documents.Add(SessionTests.Write("note2.txt", "bradycardia"));
+        Assert.Equal("Medicine", identifier.IdentifyVocabulary(documents));
+        Assert.Equal("1/2 2/2 ", progress);
+
+        var error = Assert.ThrowsAny<Exception>(() => identifier.IdentifyVocabulary(new ZalmeroStringsClass()));
+        Assert.Equal(unchecked((int)0x80070057), error.HResult);
+    }
 }

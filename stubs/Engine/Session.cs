@@ -60,6 +60,8 @@ namespace Engine
         public string Speaker, Name, CancelPath;
         public Vocabulary Words;
         public LmSlot[] Slots;
+        public LmBuilder Lm;
+        public readonly HashSet<string> NormalWords = new HashSet<string>(), TriggerWords = new HashSet<string>(), TemporaryWords = new HashSet<string>();
     }
 
     [ComVisible(true)]
@@ -98,6 +100,7 @@ namespace Engine
         private void Open(string speaker, string vocabulary, Vocabulary words)
         {
             open = new Open { Speaker = speaker, Name = vocabulary, Words = words, Slots = SpeechEngine.Slots(speaker, vocabulary) };
+            open.Lm = new LmBuilder(this, open);
         }
 
         public bool InitializeWithUI(int ParentWindow = 0)
