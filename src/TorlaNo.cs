@@ -95,8 +95,8 @@ namespace TorlaNo
         }
     }
     /// <summary>
-    /// Made by the runtime with the COM object (ComEventInterface on _DTorlaNoEvents_Event) when a caller
-    /// first adds a handler: each handler gets a sink of its own, advised on the object's
+    /// Made by the runtime with the COM object (ComEventInterface on _DTorlaNoEvents_Event) when a
+    /// caller first adds a handler: each handler gets a sink of its own, advised on the object's
     /// connection point for _DTorlaNoEvents; removing the handler clears it and unadvises that sink.
     /// </summary>
     internal sealed class _DTorlaNoEvents_EventProvider : _DTorlaNoEvents_Event, IDisposable
@@ -156,9 +156,7 @@ namespace TorlaNo
         }
     }
     /// <summary>
-    /// Made by the runtime with the COM object (ComEventInterface on _DZalmeroVocIdentifierEvents_Event) when a caller
-    /// first adds a handler: each handler gets a sink of its own, advised on the object's
-    /// connection point for _DZalmeroVocIdentifierEvents; removing the handler clears it and unadvises that sink.
+    /// Same pattern as the vocabulary-tools provider, for _DZalmeroVocIdentifierEvents.
     /// </summary>
     internal sealed class _DZalmeroVocIdentifierEvents_EventProvider : _DZalmeroVocIdentifierEvents_Event, IDisposable
     {

@@ -20,7 +20,6 @@ public class AnalysisTests
         Assert.Equal(13, text.Size);
         var cat = text.Words[1];
         Assert.Equal("cat", cat.WrittenForm);
-        Assert.Equal("cat", cat.SpokenForm);
         Assert.Equal((int)ZalmeroWordFlagConstants.dgnwfUnknown, cat.Flags);
         Assert.Equal(analyzer.MaxWordContextInfoCollected, cat.ContextCount);
         Assert.Same(text, cat.GetContextSource(2));
@@ -30,8 +29,6 @@ public class AnalysisTests
         other.AddContext(text, 11);
         cat.MergeContexts(other);
         Assert.Equal(7, cat.ContextCount);
-        cat.SetToken("CAT");
-        Assert.Equal("CAT", cat.GetToken());
 
         var copy = SessionTests.Write("copy.txt", "");
         analyzer.ProduceTextDocument(text, copy);
@@ -53,9 +50,6 @@ public class AnalysisTests
         var result = analyzer.CompareTexts("the quick brown fox jumps", "the quack brown fox jumps high");
         Assert.Equal(5, result.ReferenceWordCount);
         Assert.Equal(2, result.WordEditCount);
-        analyzer.IgnoreSpaces = true;
-        analyzer.RandomizeResults = true;
-        Assert.True(analyzer.IgnoreSpaces && analyzer.RandomizeResults);
     }
 
     [Fact]

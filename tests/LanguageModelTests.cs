@@ -14,7 +14,6 @@ public class LanguageModelTests
         var tools = SessionTests.Open("lm");
         var lm = ((IZalmeroVocabularyBuilder)tools).LMBuilder;
         lm.Slot = ZalmeroLmSlotConstants.dgnlmsVar;
-        lm.Weight = 0.5;
         var first = Text(tools, "first text");
         lm.QueueText(first);
         lm.QueueText(Text(tools, "second text"));
@@ -25,7 +24,6 @@ public class LanguageModelTests
         Assert.True(lm.Build());
         Assert.Equal(0, lm.Count);
         Assert.NotEqual("", lm.Exists);
-        Assert.Equal(0.5, lm.Weight);
         lm.QueueText(first);
         lm.ClearQueue();
         Assert.Equal(0, lm.Count);

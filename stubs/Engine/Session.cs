@@ -79,7 +79,7 @@ namespace Engine
             Speaker = Speaker == "" ? "User" : Speaker;
             Vocabulary = Vocabulary == "" ? "General" : Vocabulary;
             SpeechEngine.Saved.TryGetValue((Speaker, Vocabulary), out var saved);
-            Open(Speaker, Vocabulary, saved?.Copy() ?? new Vocabulary());
+            OpenVocabulary(Speaker, Vocabulary, saved?.Copy() ?? new Vocabulary());
         }
 
         public void Initialize2(string Speaker, string Vocabulary, string BaseVocabulary = "")
@@ -94,10 +94,10 @@ namespace Engine
             words.Added.Clear();
             foreach (var form in words.Forms) words.DefaultForms[form.Key] = form.Value;
             words.Forms.Clear();
-            Open(Speaker, Vocabulary, words);
+            OpenVocabulary(Speaker, Vocabulary, words);
         }
 
-        private void Open(string speaker, string vocabulary, Vocabulary words)
+        private void OpenVocabulary(string speaker, string vocabulary, Vocabulary words)
         {
             open = new Open { Speaker = speaker, Name = vocabulary, Words = words, Slots = SpeechEngine.Slots(speaker, vocabulary) };
             open.Lm = new LmBuilder(this, open);
