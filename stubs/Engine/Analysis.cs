@@ -45,7 +45,7 @@ namespace Engine
         public IZalmeroWords ProcessWordList(string FileName) => NewWords(ZalmeroJobEventTypeConstants.dgnjetAnalyzingWords, WordList(FileName));
 
         public void ProduceTextDocument(IZalmeroText Text, string FileName) =>
-            File.WriteAllText(FileName, string.Join(" ", Text.Words.Cast<IZalmeroWord>().Select(word => word.WrittenForm)));
+            File.WriteAllText(FileName, string.Join(" ", Forms(Text.Words)));
 
         public void ConvertDra2Dft(string DraFileNane, string DftFileName) =>
             File.WriteAllText(DftFileName, string.Join(" ", Tokenize(File.ReadAllText(DraFileNane), IgnorePunctuation)));

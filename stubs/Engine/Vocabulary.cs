@@ -114,18 +114,20 @@ namespace Engine
         public IZalmeroWords AddTemporaryWords(IZalmeroWords WordsToAdd) => ToWords(Forms(WordsToAdd).Where(S.TemporaryWords.Add).ToList());
         public IZalmeroWords RemoveTemporaryWords(IZalmeroWords WordsToRemove) => ToWords(Forms(WordsToRemove).Where(S.TemporaryWords.Remove).ToList());
 
-        /// <summary>Word is a string or an IZalmeroWord.</summary>
-        public bool IsTemporaryWord(object Word) => S.TemporaryWords.Contains(Word as string ?? ((IZalmeroWord)Word).WrittenForm);
+        public bool IsTemporaryWord(object Word) => S.TemporaryWords.Contains(Form(Word));
 
         public void MakeWordPermanent(object Word)
         {
-            var form = Word as string ?? ((IZalmeroWord)Word).WrittenForm;
+            var form = Form(Word);
             if (S.TemporaryWords.Remove(form)) S.Words.Added.Add(form);
         }
 
         public void ClearTemporaryLM() => S.TemporaryWords.Clear();
 
         private static IEnumerable<string> Forms(IZalmeroWords words) => words.Cast<IZalmeroWord>().Select(word => word.WrittenForm);
+
+        /// <summary>Word is a string or an IZalmeroWord.</summary>
+        private static string Form(object word) => word as string ?? ((IZalmeroWord)word).WrittenForm;
 
         private Words ToWords(IEnumerable<string> forms)
         {
