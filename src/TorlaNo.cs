@@ -48,14 +48,14 @@ namespace TorlaNo
         /// needed to Unadvise later.
         /// </summary>
         public int m_dwCookie;
-        public void OnStart (short a) {if (this.m_OnStartDelegate != null) {m_OnStartDelegate (a);}}
-        public void OnFinish (short a, bool b) {if (this.m_OnFinishDelegate != null) {m_OnFinishDelegate (a,b);}}
-        public void OnProgress (short a, int b, int c) {if (this.m_OnProgressDelegate != null) {m_OnProgressDelegate (a,b,c);}}
+        public void OnStart (short JobType) {if (this.m_OnStartDelegate != null) {m_OnStartDelegate (JobType);}}
+        public void OnFinish (short JobType, bool Completed) {if (this.m_OnFinishDelegate != null) {m_OnFinishDelegate (JobType,Completed);}}
+        public void OnProgress (short JobType, int Done, int Total) {if (this.m_OnProgressDelegate != null) {m_OnProgressDelegate (JobType,Done,Total);}}
         /// <summary>
         /// Forwards the warning arguments unchanged; the second is presumably a
         /// ZalmeroJobWarningTypeConstants value, but that is not checked here.
         /// </summary>
-        public void OnWarning (short a, short b, string c) {if (this.m_OnWarningDelegate != null) {m_OnWarningDelegate (a,b,c);}}
+        public void OnWarning (short JobType, short WarningType, string Message) {if (this.m_OnWarningDelegate != null) {m_OnWarningDelegate (JobType,WarningType,Message);}}
         public void OnDisconnect () {if (this.m_OnDisconnectDelegate != null) {m_OnDisconnectDelegate ();}}
         /// <summary>
         /// Internal constructor so only this assembly creates sinks; all delegates start null and
@@ -85,8 +85,8 @@ namespace TorlaNo
         /// </summary>
         public int m_dwCookie;
         public void OnStart () {if (this.m_OnStartDelegate != null) {m_OnStartDelegate ();}}
-        public void OnFinish (bool a) {if (this.m_OnFinishDelegate != null) {m_OnFinishDelegate (a);}}
-        public void OnProgress (int a, int b) {if (this.m_OnProgressDelegate != null) {m_OnProgressDelegate (a,b);}}
+        public void OnFinish (bool Completed) {if (this.m_OnFinishDelegate != null) {m_OnFinishDelegate (Completed);}}
+        public void OnProgress (int File, int Files) {if (this.m_OnProgressDelegate != null) {m_OnProgressDelegate (File,Files);}}
         internal _DZalmeroVocIdentifierEvents_SinkHelper () {
             this.m_dwCookie = 0;
             this.m_OnStartDelegate = null;
