@@ -128,24 +128,24 @@ namespace TorlaNo
         /// </summary>
         [DispId(1610743808)]
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
-        void SaveChanges();
+        new void SaveChanges();
         [DispId(1610743809)]
-        int WordFreeSpace { [DispId(1610743809)] [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)] get; }
+        new int WordFreeSpace { [DispId(1610743809)] [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)] get; }
         [DispId(1610743810)]
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
         [return: MarshalAs(UnmanagedType.Interface)]
-        IZalmeroWords GetWords([In, Optional, DefaultParameterValue(false)] bool UserAddedOnly);
+        new IZalmeroWords GetWords([In, Optional, DefaultParameterValue(false)] bool UserAddedOnly);
         [DispId(1610743811)]
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
         [return: MarshalAs(UnmanagedType.Interface)]
-        IZalmeroWords AddWords([In, MarshalAs(UnmanagedType.Interface)] IZalmeroWords WordsToAdd, [In, Optional, DefaultParameterValue(1)] int MinimalFrequency);
+        new IZalmeroWords AddWords([In, MarshalAs(UnmanagedType.Interface)] IZalmeroWords WordsToAdd, [In, Optional, DefaultParameterValue(1)] int MinimalFrequency);
         [DispId(1610743812)]
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
         [return: MarshalAs(UnmanagedType.Interface)]
-        IZalmeroWords RemoveWords([In, MarshalAs(UnmanagedType.Interface)] IZalmeroWords WordsToRemove);
+        new IZalmeroWords RemoveWords([In, MarshalAs(UnmanagedType.Interface)] IZalmeroWords WordsToRemove);
         [DispId(1610743813)]
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
-        bool TrainWords([In, MarshalAs(UnmanagedType.Interface)] IZalmeroWords Words, [In, Optional, DefaultParameterValue(0), ComAliasName("stdole.OLE_HANDLE")] int ParentWindow, [In, Optional, DefaultParameterValue(""), MarshalAs(UnmanagedType.BStr)] string DialogCaption);
+        new bool TrainWords([In, MarshalAs(UnmanagedType.Interface)] IZalmeroWords Words, [In, Optional, DefaultParameterValue(0), ComAliasName("stdole.OLE_HANDLE")] int ParentWindow, [In, Optional, DefaultParameterValue(""), MarshalAs(UnmanagedType.BStr)] string DialogCaption);
         /// <summary>
         /// The "new" keyword hides Base1's LMBuilder. Both declarations map to DispId 1610743814.
         /// </summary>
@@ -153,27 +153,27 @@ namespace TorlaNo
         new IZalmeroLMBuilder LMBuilder { [DispId(1610743814)] [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)] [return: MarshalAs(UnmanagedType.Interface)] get; }
         [DispId(1610743815)]
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
-        bool EditWord([In, MarshalAs(UnmanagedType.Interface)] IZalmeroWord Word, [In, Optional, DefaultParameterValue(0), ComAliasName("stdole.OLE_HANDLE")] int ParentWindow);
+        new bool EditWord([In, MarshalAs(UnmanagedType.Interface)] IZalmeroWord Word, [In, Optional, DefaultParameterValue(0), ComAliasName("stdole.OLE_HANDLE")] int ParentWindow);
         [DispId(1610743816)]
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
-        ZalmeroWordPropertyConstants GetWordProperty([In, MarshalAs(UnmanagedType.Interface)] IZalmeroWord Word);
+        new ZalmeroWordPropertyConstants GetWordProperty([In, MarshalAs(UnmanagedType.Interface)] IZalmeroWord Word);
         [DispId(1610743817)]
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
-        ZalmeroWordFormattingConstants GetWordFormating([In, MarshalAs(UnmanagedType.Interface)] IZalmeroWord Word);
+        new ZalmeroWordFormattingConstants GetWordFormating([In, MarshalAs(UnmanagedType.Interface)] IZalmeroWord Word);
         [DispId(1610743818)]
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
-        void SetWordFormating([In, MarshalAs(UnmanagedType.Interface)] IZalmeroWord Word, [In] ZalmeroWordFormattingConstants Formating);
+        new void SetWordFormating([In, MarshalAs(UnmanagedType.Interface)] IZalmeroWord Word, [In] ZalmeroWordFormattingConstants Formating);
         [DispId(1610809344)]
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
         [return: MarshalAs(UnmanagedType.BStr)]
-        string GetWordAlternateForm([In, MarshalAs(UnmanagedType.BStr)] string Word);
+        new string GetWordAlternateForm([In, MarshalAs(UnmanagedType.BStr)] string Word);
         [DispId(1610809345)]
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
-        void SetWordAlternateForm([In, MarshalAs(UnmanagedType.BStr)] string Word, [In, MarshalAs(UnmanagedType.BStr)] string AlternateForm);
+        new void SetWordAlternateForm([In, MarshalAs(UnmanagedType.BStr)] string Word, [In, MarshalAs(UnmanagedType.BStr)] string AlternateForm);
         [DispId(1610809346)]
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
         [return: MarshalAs(UnmanagedType.BStr)]
-        string GetWordDefaultAlternateForm([In, MarshalAs(UnmanagedType.BStr)] string Word);
+        new string GetWordDefaultAlternateForm([In, MarshalAs(UnmanagedType.BStr)] string Word);
         /// <summary>
         /// DeleteDeltaFile defaults to true when it is left out.
         /// </summary>
