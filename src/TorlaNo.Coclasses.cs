@@ -48,7 +48,7 @@ namespace TorlaNo
         /// </summary>
         [DispId(1610743820)]
         [TypeLibFunc(TypeLibFuncFlags.FRestricted | TypeLibFuncFlags.FHidden)]
-        [MethodImplAttribute(MethodImplOptions.InternalCall)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.IUnknown)]
         public virtual extern object GetZalmeroSP();
         [DispId(1610743824)]

@@ -28,7 +28,7 @@ namespace TorlaNo
     [ComVisible(false)]
     public delegate void _DZalmeroVocIdentifierEvents_OnProgressEventHandler(int File, int Files);
     #endregion
-    #region Event Sink SinkHelper
+    #region Event Sink Helpers and Providers
 
     /// <summary>
     /// Managed sink the COM source calls into; each method forwards to its delegate only when one
@@ -207,7 +207,7 @@ namespace TorlaNo
         }
     }
     #endregion
-    /* **Enums Section [Begin]*/
+    #region Enums
 
     public enum ZalmeroFunctionalityConstants : int
     {
@@ -291,5 +291,5 @@ namespace TorlaNo
         dgnwpCustom = 2,
         dgnwpSpecial = 3,
     }
-    /* **Enums Section [End]*/
+    #endregion
 }
